@@ -66,19 +66,19 @@ namespace VmSetupWizardDialogEngineLib
 
             VmDialog tempVmDialog;
 
-            foreach (ICustomDialog vmDialog in this.m_lstCustomDialog)
+            foreach (ICustomDialog customDialog in this.m_lstCustomDialog)
             {
-                tempVmDialog = new VmDialog(vmDialog.GetWizardPage(),
-                    new IsDialogEnabledDelegate(vmDialog.IsDialogEnabled),
-                    new IsPropertiesValidDelegate(vmDialog.IsDialogPropertiesValid),
-                    new SetDialogDataDelegate(vmDialog.SetDialogData),
-                    new GetDialogDataDelegate(vmDialog.GetDialogData));
-                tempVmDialog.DialogAction = new DialogActionDelegate(vmDialog.DialogAction);
+                tempVmDialog = new VmDialog(customDialog.GetWizardPage(),
+                    new IsDialogEnabledDelegate(customDialog.IsDialogEnabled),
+                    new IsPropertiesValidDelegate(customDialog.IsDialogPropertiesValid),
+                    new SetDialogDataDelegate(customDialog.SetDialogData),
+                    new GetDialogDataDelegate(customDialog.GetDialogData));
+                tempVmDialog.DialogAction = new DialogActionDelegate(customDialog.DialogAction);
 
                 string[] arrRefProd = new string[this.m_nProductCount];
                 for (int i = 0; i < this.m_nProductCount; ++i)
                 {
-                    arrRefProd[i] = vmDialog.GetCustomDialog(i);
+                    arrRefProd[i] = customDialog.GetCustomDialog(i);
                 }
                 tempVmDialog.Dialogs = arrRefProd;
                 dialoglist.Add(tempVmDialog);
